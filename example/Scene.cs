@@ -1,5 +1,4 @@
-// The start, doing the engine's part: it builds the scene the editor would hold, then runs a frame of 0.02 s
-// for each line of standard input and prints what a screen would show.
+// The start, doing the engine's part: builds the scene, runs a frame for each line of standard input.
 using System;
 using System.IO;
 using System.Reflection;
@@ -12,7 +11,7 @@ public class Scene {
 	public Scene () {
 		GameObject.all.Clear ();
 		Application.quit = false;
-		Input.held.Clear ();
+		Input.held = new string[0];
 		player = new GameObject ("Player");
 		player.AddComponent<Collider2D> ();
 		player.AddComponent<Rigidbody2D> ();
@@ -60,30 +59,23 @@ public class Scene {
 		foreach (GameObject o in GameObject.all) Send (o, message);
 	}
 
-	static GameObject Find (string name) {
-		return GameObject.all.Find (o => o.name == name);
-	}
-
 	public void Frame (string line) {
 		Input.last = Input.held;
-		Input.held = new System.Collections.Generic.List<string> ();
-		foreach (string w in line.Split ()) {
-			int i = w.IndexOf ('>');
-			if (w.EndsWith ("Arrow") || w == "Space") Input.held.Add (w);
-			else if (i > 0) Send (Find (w.Substring (i + 1)), "OnTriggerEnter2D", Find (w.Substring (0, i)).GetComponent<Collider2D> ());
-			else if (w != "") Send (ui, w);
+		Input.held = line.Split ();
+		foreach (string w in Input.held) {
+			string[] a = w.Split ('>');
+			if (a.Length > 1) Send (GameObject.all.Find (o => o.name == a[1]), "OnTriggerEnter2D", GameObject.all.Find (o => o.name == a[0]).GetComponent<Collider2D> ());
+			else Send (ui, w);
 		}
 		Call ("FixedUpdate");
-		foreach (GameObject o in GameObject.all) {
-			Rigidbody2D r = o.GetComponent<Rigidbody2D> ();
-			if (r != null) o.transform.position += new Vector3 (r.velocity.x * 0.02f, r.velocity.y * 0.02f, 0);
-		}
+		Vector2 v = player.GetComponent<Rigidbody2D> ().velocity;
+		player.transform.position += new Vector3 (v.x * 0.02f, v.y * 0.02f, 0);
 		Call ("Update");
 		MonoBehaviour.Resume ();
 	}
 
 	public override string ToString () {
-		string s = "player " + player.transform.position + " scale " + player.transform.localScale.x + " velocity " + player.GetComponent<Rigidbody2D> ().velocity;
+		string s = "player " + player.transform.position + " scale " + player.transform.localScale.x + " velocity " + (Vector3)player.GetComponent<Rigidbody2D> ().velocity;
 		foreach (var p in player.GetComponent<Animator> ().parameters) s += " " + p.Key + " " + p.Value;
 		return s + " camera " + cam.transform.position + " ball " + ball.transform.position + " " + label.GetComponent<Text> ().text
 			+ " sign " + sign.activeSelf + " panel " + panel.activeSelf + " sounds " + goal.GetComponent<AudioSource> ().played;

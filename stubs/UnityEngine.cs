@@ -1,6 +1,7 @@
-// Plain stand-in for the Unity engine: the members src/ calls, as state that example/Scene.cs steps. No drawing, sound, gravity or collision.
+// Plain stand-in for the Unity engine: what src/ calls, as state that example/Scene.cs steps.
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine {
 	public struct Vector2 {
@@ -8,7 +9,6 @@ namespace UnityEngine {
 		public Vector2 (float x, float y) { this.x = x; this.y = y; }
 		public static implicit operator Vector2 (Vector3 v) { return new Vector2 (v.x, v.y); }
 		public static implicit operator Vector3 (Vector2 v) { return new Vector3 (v.x, v.y, 0); }
-		public override string ToString () { return "(" + x + ", " + y + ")"; }
 	}
 
 	public struct Vector3 {
@@ -24,7 +24,7 @@ namespace UnityEngine {
 
 	public class GameObject {
 		public static List<GameObject> all = new List<GameObject> ();
-		public string name, tag = "Untagged";
+		public string name, tag;
 		public Transform transform = new Transform ();
 		public List<Component> components = new List<Component> ();
 		public bool activeSelf = true;
@@ -50,9 +50,7 @@ namespace UnityEngine {
 		public static float time;
 		static List<IEnumerator> waiting = new List<IEnumerator> ();
 
-		public void StartCoroutine (IEnumerator routine) {
-			if (routine.MoveNext ()) waiting.Add (routine);
-		}
+		public void StartCoroutine (IEnumerator routine) { if (routine.MoveNext ()) waiting.Add (routine); }
 
 		public static void Resume () {
 			time += 0.02f;
@@ -87,10 +85,10 @@ namespace UnityEngine {
 	public enum KeyCode { Space, UpArrow, DownArrow }
 
 	public static class Input {
-		public static List<string> held = new List<string> (), last = new List<string> ();
+		public static string[] held = {}, last = {};
 		public static bool GetKey (KeyCode key) { return held.Contains (key.ToString ()); }
 		public static bool GetKeyDown (KeyCode key) { return GetKey (key) && !last.Contains (key.ToString ()); }
-		public static float GetAxis (string axis) { return (held.Contains ("RightArrow") ? 1 : 0) - (held.Contains ("LeftArrow") ? 1 : 0); }
+		public static float GetAxis (string axis) { return held.Contains ("RightArrow") ? 1 : held.Contains ("LeftArrow") ? -1 : 0; }
 	}
 
 	public static class Mathf {
@@ -99,8 +97,7 @@ namespace UnityEngine {
 	}
 
 	public static class Random {
-		static System.Random random = new System.Random ();
-		public static int Range (int min, int max) { return random.Next (min, max); }
+		public static int Range (int min, int max) { return new System.Random ().Next (min, max); }
 	}
 
 	public static class Application {
@@ -110,7 +107,5 @@ namespace UnityEngine {
 }
 
 namespace UnityEngine.UI {
-	public class Text : Component {
-		public string text;
-	}
+	public class Text : Component { public string text; }
 }
