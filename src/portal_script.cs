@@ -24,8 +24,8 @@ public class portal_script : MonoBehaviour {
 	{
 		// Random.Range with ints returns 0 to 5, so at least six objects tagged "portals" are
 		// needed. The chosen one may be this portal.
-		port = (int)Mathf.RoundToInt((float)Random.Range(0,6));
-		Vector2 loc = (Vector2)other_portal[port].transform.position;
+		port = Random.Range(0,6);
+		Vector2 loc = other_portal[port].transform.position;
 		// Moves the first object tagged "Ball", not necessarily the collider that entered.
 		GameObject.FindGameObjectWithTag ("Ball").transform.position = loc;
 

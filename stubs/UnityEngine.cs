@@ -93,7 +93,6 @@ namespace UnityEngine {
 
 	public static class Mathf {
 		public static float Abs (float f) { return System.Math.Abs (f); }
-		public static int RoundToInt (float f) { return (int)System.Math.Round (f); }
 	}
 
 	public static class Random {
