@@ -2,12 +2,12 @@ using UnityEngine;
 
 public class portal_script : MonoBehaviour {
 	
-	GameObject[] other_portal;
+	GameObject[] portals;
 	int port;
 
 	// Use this for initialization
 	void Start () {
-		other_portal = GameObject.FindGameObjectsWithTag("portals");
+		portals = GameObject.FindGameObjectsWithTag("portals");
 	}
 	
 	// Update is called once per frame
@@ -25,7 +25,7 @@ public class portal_script : MonoBehaviour {
 		// Random.Range with ints returns 0 to 5, so at least six objects tagged "portals" are
 		// needed. The chosen one may be this portal.
 		port = Random.Range(0,6);
-		Vector2 loc = other_portal[port].transform.position;
+		Vector2 loc = portals[port].transform.position;
 		// Moves the first object tagged "Ball", not necessarily the collider that entered.
 		GameObject.FindGameObjectWithTag ("Ball").transform.position = loc;
 
