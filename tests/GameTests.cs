@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-public class JobTests {
+public class GameTests {
 	static Scene Play (params string[] frames) {
 		Scene s = new Scene ();
 		Scene.Run (s, new System.IO.StringReader (string.Join ("\n", frames)));
